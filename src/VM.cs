@@ -124,9 +124,8 @@ namespace ConverterSlow
                 for (int j = 0; j < 10; j++)
                 {
 
-                    // Starts at 1, so the employer at index 0 never gets a row: 14 rows per pass,
-                    // 140 in all.
-                    for (int i = 1; i < SampleData.completeCollection.Count; i++)
+                    // Each sample employer gets a row on every pass: 15 rows per pass, 150 in all.
+                    for (int i = 0; i < SampleData.completeCollection.Count; i++)
                     {
                         // A new Random per row is seeded from the clock, so rows built close
                         // together often get the same number.
