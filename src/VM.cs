@@ -16,6 +16,7 @@ namespace ConverterSlow
         private SoltaviaRalveniaMap _selectedItem;
         private ObservableCollection<string> _states;
         private string _state;
+        private static readonly Random _random = new Random();
 
         public VM()
         {
@@ -127,10 +128,9 @@ namespace ConverterSlow
                     // Each sample employer gets a row on every pass: 15 rows per pass, 150 in all.
                     for (int i = 0; i < SampleData.completeCollection.Count; i++)
                     {
-                        // A new Random per row is seeded from the clock, so rows built close
-                        // together often get the same number.
-                        var r = new Random();
-                        string s = r.Next(1000).ToString();
+                        // One Random for all rows: a new one per row is seeded from the clock, so
+                        // rows built close together would get the same number.
+                        string s = _random.Next(1000).ToString();
 
                         // Each row shares the sample employer instance; the state is passed before
                         // the employer, so the setter clearing the employer does not undo it.
