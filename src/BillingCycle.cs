@@ -207,19 +207,13 @@ namespace ConverterSlow
             if (obj == null || !(obj is BillingCycle))
                 return false;
 
-            int? otherId = ((BillingCycle)obj).BillingCycleID;
-            int? thisId = BillingCycleID;
-
-            return otherId == thisId;
+            return ((BillingCycle)obj).BillingCycleID == BillingCycleID;
         }
 
         public static bool operator ==(BillingCycle a, BillingCycle b)
         {
-            // The variable holds the negation: it is false when a and b are the same reference,
-            // including both null, and that case returns true.
-            bool referenceEquals = !ReferenceEquals(a, b);
-
-            if (!referenceEquals)
+            // The same reference, both null included, is equal.
+            if (ReferenceEquals(a, b))
             {
                 return true;
             }
@@ -231,10 +225,7 @@ namespace ConverterSlow
                 return false;
             }
 
-            int? aId = a.BillingCycleID;
-            int? bId = b.BillingCycleID;
-
-            return aId == bId;
+            return a.BillingCycleID == b.BillingCycleID;
         }
 
         public static bool operator !=(BillingCycle a, BillingCycle b)

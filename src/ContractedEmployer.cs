@@ -88,10 +88,7 @@ namespace ConverterSlow
             if (obj == null || !(obj is ContractedEmployer))
                 return false;
 
-            int? otherId = ((ContractedEmployer)obj).EmployerID;
-            int? thisId = EmployerID;
-
-            return otherId == thisId;
+            return ((ContractedEmployer)obj).EmployerID == EmployerID;
         }
 
         /// <summary>

@@ -68,19 +68,13 @@ namespace ConverterSlow
         {
             if (obj == null || !(obj is IxsavexPlanBillingType)) return false;
 
-            int? otherId = ((IxsavexPlanBillingType)obj).IxsavexPlanBillingTypeID;
-            int? thisId = IxsavexPlanBillingTypeID;
-
-            return otherId == thisId;
+            return ((IxsavexPlanBillingType)obj).IxsavexPlanBillingTypeID == IxsavexPlanBillingTypeID;
         }
 
         public static bool operator ==(IxsavexPlanBillingType a, IxsavexPlanBillingType b)
         {
-            // Holds the negation: false means the same reference, including both null, and that
-            // case returns true.
-            bool referenceEquals = !ReferenceEquals(a, b);
-
-            if (!referenceEquals)
+            // The same reference, both null included, is equal.
+            if (ReferenceEquals(a, b))
             {
                 return true;
             }
@@ -91,10 +85,7 @@ namespace ConverterSlow
                 return false;
             }
 
-            int? aId = a.IxsavexPlanBillingTypeID;
-            int? bId = b.IxsavexPlanBillingTypeID;
-
-            return aId == bId;
+            return a.IxsavexPlanBillingTypeID == b.IxsavexPlanBillingTypeID;
         }
 
         public static bool operator !=(IxsavexPlanBillingType a, IxsavexPlanBillingType b)
