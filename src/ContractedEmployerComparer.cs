@@ -10,8 +10,8 @@ namespace ConverterSlow
     {
         public int Compare(object x, object y)
         {
-            var xTemp = (x as ContractedEmployer);
-            var yTemp = (y as ContractedEmployer);
+            var xTemp = x as ContractedEmployer;
+            var yTemp = y as ContractedEmployer;
 
             if (xTemp == null || yTemp == null)
             {

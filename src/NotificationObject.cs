@@ -11,9 +11,7 @@ namespace ConverterSlow
     {
         public void FirePropertyChanged<T>(Expression<System.Func<T>> action)
         {
-            var propertyName = GetPropertyName(action);
-
-            FirePropertyChanged(propertyName);
+            FirePropertyChanged(GetPropertyName(action));
         }
 
         private static string GetPropertyName<T>(Expression<System.Func<T>> action)
@@ -21,9 +19,7 @@ namespace ConverterSlow
             // The cast throws InvalidCastException unless the lambda body is a plain member access
             // such as () => Name; a method call or conversion in the body fails here.
             var expression = (MemberExpression)action.Body;
-            var name = expression.Member.Name;
-
-            return name;
+            return expression.Member.Name;
         }
 
         private void FirePropertyChanged(string propertyName)

@@ -228,8 +228,7 @@ namespace ConverterSlow
         {
             get
             {
-                string sss = GetValidationError(columnName);
-                return sss;
+                return GetValidationError(columnName);
             }
         }
         /// <summary>
