@@ -18,10 +18,10 @@ namespace ConverterSlow
         {
         }
 
-        public IxsavexPlanBillingType(int? ixsavexPlanBillingTypeID, string ixsavexPlanBillingType)
+        public IxsavexPlanBillingType(int? ixsavexPlanBillingTypeID, string ixsavexPlanBillingTypeDescription)
         {
             IxsavexPlanBillingTypeID = ixsavexPlanBillingTypeID;
-            IxsavexPlanBillingTypeDescription = ixsavexPlanBillingType;
+            IxsavexPlanBillingTypeDescription = ixsavexPlanBillingTypeDescription;
         }
 
         #endregion // Constructors

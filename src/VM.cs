@@ -130,12 +130,11 @@ namespace ConverterSlow
                     {
                         // One Random for all rows: a new one per row is seeded from the clock, so
                         // rows built close together would get the same number.
-                        string s = _random.Next(1000).ToString();
+                        string employerName = _random.Next(1000).ToString();
 
                         // Each row shares the sample employer instance; the state is passed before
                         // the employer, so the setter clearing the employer does not undo it.
-                        var vmm = new SoltaviaRalveniaMap(i, i, SampleData.completeCollection[i].StateAbbreviation, s, SampleData.completeCollection[i], false);
-                        AllItems.Add(vmm);
+                        AllItems.Add(new SoltaviaRalveniaMap(i, i, SampleData.completeCollection[i].StateAbbreviation, employerName, SampleData.completeCollection[i], false));
                     }
                 }
 
